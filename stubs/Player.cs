@@ -19,6 +19,16 @@ public static class Player
         return scene;
     }
 
+    // One frame of date: line is what was typed into the field; the end of input (null) clicks quit.
+    public static void Frame(date scene, string line)
+    {
+        GUI.typed = line;
+        GUI.clicked = line == null;
+        scene.Update();
+        GUI.changed = false;
+        scene.OnGUI();
+    }
+
     public static void Main()
     {
         Follow follow = new Follow();
@@ -27,14 +37,10 @@ public static class Player
         scene.Start();
         while (!Application.quitting)
         {
-            GUI.typed = Console.ReadLine();
-            GUI.clicked = GUI.typed == null;
             try
             {
                 follow.Update();
-                scene.Update();
-                GUI.changed = false;
-                scene.OnGUI();
+                Frame(scene, Console.ReadLine());
             }
             catch (Exception e)
             {

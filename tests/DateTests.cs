@@ -6,16 +6,12 @@ using Xunit;
 // The stand-in GUI is static, so these tests stay in one class and never run at the same time.
 public class DateTests
 {
-    // Runs one frame as the player does and returns the lines it drew.
-    private static string[] Frame(date scene, string typed, bool click = false)
+    // Runs one frame of the player and returns the lines it drew.
+    private static string[] Frame(date scene, string typed)
     {
         StringWriter output = new StringWriter();
         Console.SetOut(output);
-        GUI.typed = typed;
-        GUI.clicked = click;
-        scene.Update();
-        GUI.changed = false;
-        scene.OnGUI();
+        Player.Frame(scene, typed);
         return output.ToString().Split(Environment.NewLine);
     }
 
@@ -35,7 +31,7 @@ public class DateTests
     [Fact]
     public void ClockShowsTimeAndSecondsSinceMidnight()
     {
-        string[] lines = Frame(Player.Load(), null);
+        string[] lines = Frame(Player.Load(), "2000");
         string[] time = lines[1].Split(':');
         int seconds = int.Parse(lines[2]);
         Assert.Equal(int.Parse(time[0]) * 3600 + int.Parse(time[1]) * 60 + int.Parse(time[2]), seconds);
@@ -55,9 +51,9 @@ public class DateTests
     {
         date scene = Player.Load();
         Application.quitting = false;
-        Frame(scene, null);
+        Frame(scene, "2000");
         Assert.False(Application.quitting);
-        Frame(scene, null, true);
+        Frame(scene, null);
         Assert.True(Application.quitting);
     }
 
@@ -65,8 +61,8 @@ public class DateTests
     public void ConverterKeepsLastTextUntilChangedAndKeepsSign()
     {
         date scene = Player.Load();
-        Assert.Equal("5:0:0", Frame(scene, null)[4]);
+        Assert.Equal("5:0:0", Frame(scene, "2000")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
-        Assert.Equal("-1:-2:-5", Frame(scene, null)[4]);
+        Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
     }
 }
