@@ -63,6 +63,6 @@ public class DateTests
         date scene = Player.Load();
         Assert.Equal("5:0:0", Frame(scene, "2000")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
-        Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
+        Assert.Equal("-1:-2:-5", Frame(scene, "")[4]);
     }
 }
