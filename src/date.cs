@@ -50,7 +50,7 @@ public class date : UnityEngine.MonoBehaviour
         // Initial field text, shown until the user edits it.
         this.timerep1 = "2000";
         // Converted text shown before the first edit of the seconds field.
-        this.timerep2 = "5:0:0";
+        this.timerep2 = "0:33:20";
     }
 
 

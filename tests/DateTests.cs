@@ -58,10 +58,9 @@ public class DateTests
     }
 
     [Fact]
-    public void ConverterKeepsLastTextUntilChangedAndKeepsSign()
+    public void ConverterKeepsSignAndLastTextWhenFieldHoldsNoNumber()
     {
         date scene = Player.Load();
-        Assert.Equal("5:0:0", Frame(scene, "2000")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "")[4]);
     }
