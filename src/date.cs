@@ -68,10 +68,11 @@ public class date : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        this.currentMillisecond = System.DateTime.Now.Millisecond;
-        this.currentSecond = System.DateTime.Now.Second;
-        this.currentMinute = System.DateTime.Now.Minute;
-        this.currentHour = System.DateTime.Now.Hour;
+        this.currentTime = System.DateTime.Now;
+        this.currentMillisecond = this.currentTime.Millisecond;
+        this.currentSecond = this.currentTime.Second;
+        this.currentMinute = this.currentTime.Minute;
+        this.currentHour = this.currentTime.Hour;
     }
 
 
