@@ -58,9 +58,10 @@ public class DateTests
     }
 
     [Fact]
-    public void ConverterKeepsSignAndLastTextWhenFieldHoldsNoNumber()
+    public void ConverterKeepsLastTextUntilChangedToANumberAndKeepsSign()
     {
         date scene = Player.Load();
+        Assert.Equal("0:33:20", Frame(scene, "2000")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "-3725")[4]);
         Assert.Equal("-1:-2:-5", Frame(scene, "")[4]);
     }
