@@ -85,8 +85,8 @@ public class date : UnityEngine.MonoBehaviour
         UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.45f, this.h * 0.3f, this.w * 0.1f, this.h * 0.05f), this.currentHour * 60 * 60 + this.currentMinute * 60 + this.currentSecond + string.Empty, this.RealTimeStyle);
         this.timerep1 = UnityEngine.GUI.TextField(new UnityEngine.Rect(this.w * 0.45f, this.h * 0.6f, this.w * 0.1f, this.h * 0.05f), this.timerep1, this.RepTimeStyle);
 
-        // Only re-convert when a control changed this frame and the field holds a whole number, so the
-        // converted text keeps its last value otherwise.
+        // Only re-convert when a control changed this frame, so the converted text keeps its last
+        // value otherwise.
         int seconds;
         if (UnityEngine.GUI.changed && int.TryParse(this.timerep1, out seconds)) 
         {
