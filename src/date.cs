@@ -57,8 +57,8 @@ public class date : UnityEngine.MonoBehaviour
     public virtual void Start()
     {
         this.googleAnalytics.LogScreen("Entrance");
-        this.w = (float) UnityEngine.Screen.width;
-        this.h = (float) UnityEngine.Screen.height;
+        this.w = UnityEngine.Screen.width;
+        this.h = UnityEngine.Screen.height;
         // Font sizes scale with screen width against an 800-pixel reference; at 1600 wide they
         // become 150 and 50 becomes 100.
         this.RealTimeStyle.fontSize = (int) (this.w / 800 * 75);
@@ -97,7 +97,7 @@ public class date : UnityEngine.MonoBehaviour
         UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.45f, this.h * 0.67f, this.w * 0.1f, this.h * 0.05f), this.timerep2, this.RepTimeStyle);
         UnityEngine.GUI.Label(new UnityEngine.Rect(this.w * 0.45f, this.h * 0.5f, this.w * 0.1f, this.h * 0.05f), "Time Coverter", this.RepTimeStyle);
 
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) 0, this.h * 0.9f, this.w * 0.12f, this.h * 0.086f), string.Empty, this.quitbutton)) 
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(0f, this.h * 0.9f, this.w * 0.12f, this.h * 0.086f), string.Empty, this.quitbutton)) 
         {
             // Has no effect when running inside the Unity editor.
             UnityEngine.Application.Quit();
